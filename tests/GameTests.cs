@@ -1,0 +1,76 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace 全民英雄
+{
+    // 通过 frmMain 和它创建的 MapInfo 测试游戏：计时器、按键和按钮调用什么，测试就调用什么
+    public class GameTests : IDisposable
+    {
+        class NoSpawn : Random//不随机生成敌机和道具，让测试只面对自己放下的精灵
+        {
+            public override int Next(int minValue, int maxValue) { return maxValue - 1; }
+        }
+
+        frmMain form = new frmMain();
+        Bitmap screen = new Bitmap(500, 650);
+        Graphics g;
+        MapInfo map;
+        Player pl;
+
+        public GameTests()
+        {
+            form.Show();
+            g = Graphics.FromImage(screen);
+            map = form.mapinfo;
+            pl = Field<Player>("pl");
+            typeof(MapInfo).GetField("rn", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(map, new NoSpawn());
+        }
+
+        public void Dispose()
+        {
+            g.Dispose();
+            screen.Dispose();
+            form.Dispose();
+        }
+
+        T Field<T>(string name)
+        {
+            return (T)typeof(MapInfo).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(map);
+        }
+
+        void Click(string button)
+        {
+            ((Button)form.Controls.Find(button, true)[0]).PerformClick();
+        }
+
+        void Frame()//timer1 的一帧和随后的重绘
+        {
+            map.UpdateInfo();
+            map.UpdateDrawInfo(g);
+        }
+
+        [Fact]
+        public void StartButtonSetsTheFrozenGameGoingAndPlaysTheMusic()
+        {
+            BackGround bg = Field<BackGround>("bg");
+            List<Bulletmyself> bullets = Field<List<Bulletmyself>>("bulletmylist");
+            Frame();
+            map.UpdateInfo2();
+            Assert.False(form.tableLayoutPanel1.Visible);
+            Assert.Equal(0, bg.Y);
+            Assert.Empty(bullets);
+
+            Click("button1");
+            Frame();
+            map.UpdateInfo2();
+            Assert.Equal(1, bg.Y);
+            Assert.Single(bullets);
+            Assert.True(form.axWindowsMediaPlayer1.Ctlcontrols.Playing);
+            Assert.EndsWith("bgm.wav", form.axWindowsMediaPlayer1.URL);
+        }
+    }
+}
