@@ -301,6 +301,7 @@ namespace 全民英雄
             for (int i = 0; i < bulletmylist.Count; i++)
             {
                 Rectangle bmrect = bulletmylist[i].BulletMyRec();
+                bool hitenemy = false;//子弹已击中敌机，不再检测Boss
                 for (int j = 0; j < enemylist.Count; j++)
                 {
                     Rectangle emrect = enemylist[j].EnemyRec();
@@ -308,10 +309,11 @@ namespace 全民英雄
                     {                        
                         enemylist[j].Isko = true;                  
                         bulletmylist.RemoveAt(i);
+                        hitenemy = true;
                         break;
                     }
                 }
-                for (int x= 0; x < bosslist.Count; x++)
+                for (int x= 0; x < bosslist.Count && !hitenemy; x++)
                 {
                     Rectangle larrect = bosslist[x].EnemyRec();
                     if (bmrect.IntersectsWith(larrect) == true && bosslist[x].Isko == false && pl.Isko1 == false)
@@ -410,6 +412,7 @@ namespace 全民英雄
                         if (pl.Hp == 0 && pl.Lifecount == 0)
                         {
                             pl.Isko1 = true;
+                            WriteScore();
                         }
                         if (pl.Hp == 0 && pl.Lifecount > 0)
                         {

@@ -53,6 +53,13 @@ namespace 全民英雄
             map.UpdateDrawInfo(g);
         }
 
+        const string ScoreFile = @"D:\score.txt";//代码里写的分数文件
+
+        void Start()
+        {
+            Click("button1");
+        }
+
         [Fact]
         public void StartButtonSetsTheFrozenGameGoingAndPlaysTheMusic()
         {
@@ -71,6 +78,33 @@ namespace 全民英雄
             Assert.Single(bullets);
             Assert.True(form.axWindowsMediaPlayer1.Ctlcontrols.Playing);
             Assert.EndsWith("bgm.wav", form.axWindowsMediaPlayer1.URL);
+        }
+
+        [Fact]
+        public void BulletThatHitsAnEnemyBesideTheBossIsNotUsedAgainOnTheBoss()
+        {
+            Start();
+            Boss boss = new Boss(100);
+            Enemy enemy = new Enemy(120);
+            Field<List<Boss>>("bosslist").Add(boss);
+            Field<List<Enemy>>("enemylist").Add(enemy);
+            Field<List<Bulletmyself>>("bulletmylist").Add(new Bulletmyself { locatin = new Point(130, 10) });
+            map.UpdateInfo();
+            Assert.True(enemy.Isko);
+            Assert.Equal(100, boss.Hp);
+        }
+
+        [Fact]
+        public void LastLifeLostOnTheBossWritesTheScore()
+        {
+            System.IO.File.Delete(ScoreFile);
+            Start();
+            pl.Lifecount = 0;
+            pl.Score = 70;
+            Field<List<Boss>>("bosslist").Add(new Boss(pl.X - 50) { locatin = new Point(pl.X - 50, pl.Y - 50) });
+            map.UpdateInfo();
+            Assert.True(pl.Isko1);
+            Assert.Equal(new[] { "70" }, System.IO.File.ReadAllLines(ScoreFile));
         }
     }
 }
