@@ -267,7 +267,7 @@ namespace 全民英雄
                 if (pl.Isko1==false)
                 {
                     bulletmylist[i].Draw(g);
-                    if (bulletmylist[i].locatin.X <= 0)
+                    if (bulletmylist[i].locatin.Y <= 0)
                     {
                         bulletmylist.RemoveAt(i);
                     }
@@ -285,7 +285,7 @@ namespace 全民英雄
                 if (pl.Isko1==false)
                 {
                     bigbomblist[i].Draw(g);
-                    if (bigbomblist[i].Location.X <= 0)
+                    if (bigbomblist[i].Location.Y <= 0)
                     {
                         bigbomblist.RemoveAt(i);
                     }

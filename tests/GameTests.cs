@@ -145,6 +145,11 @@ namespace 全民英雄
                 Field<List<BulletGift>>("bulletgiftlist").Add(new BulletGift { locatin = new Point(pl.X, pl.Y) });
                 map.UpdateInfo();
             }
+            for (int i = 0; i < 30; i++)//子弹飞出屏幕上方后被移除
+            {
+                map.UpdateDrawInfo(g);
+            }
+            Assert.Empty(bullets);
         }
 
         [Fact]
@@ -275,6 +280,11 @@ namespace 全民英雄
             Assert.True(near.Isko);
             Assert.False(far.Isko);
             Assert.DoesNotContain(shot, enemybullets);
+            for (int i = 0; i < 50; i++)//大招飞到屏幕上方后被移除
+            {
+                map.UpdateDrawInfo(g);
+            }
+            Assert.Empty(Field<List<BigBomb>>("bigbomblist"));
         }
 
         [Fact]
