@@ -531,7 +531,7 @@ namespace 全民英雄
             //获得字节数组;
             byte[] data = Encoding.UTF8.GetBytes(pl.Score.ToString());
             //添加文件内容后关闭;
-            StreamWriter sw = File.AppendText(@"D:\score.txt");
+            StreamWriter sw = File.AppendText(Path.Combine(Application.StartupPath, "score.txt"));
             //开始写入;
             sw.WriteLine(pl.Score.ToString());
             sw.Close();
@@ -539,7 +539,7 @@ namespace 全民英雄
         public void ReadLineScore()
         {
             int[] score = new int[100];
-            StreamReader str = new StreamReader(@"D:\score.txt", Encoding.Default);
+            StreamReader str = new StreamReader(Path.Combine(Application.StartupPath, "score.txt"), Encoding.Default);
             String line;
             int i = 0;
             while (i < score.Length && (line =str.ReadLine())!=null)

@@ -16,7 +16,7 @@ namespace 全民英雄
             public override int Next(int minValue, int maxValue) { return maxValue - 1; }
         }
 
-        const string ScoreFile = @"D:\score.txt";//代码里写的分数文件
+        static readonly string ScoreFile = Path.Combine(Application.StartupPath, "score.txt");//游戏目录里的分数文件
         frmMain form = new frmMain();
         Bitmap screen = new Bitmap(500, 650);
         Graphics g;
