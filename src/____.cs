@@ -538,7 +538,7 @@ namespace 全民英雄
         }
         public void ReadLineScore()
         {
-            int[] score = new int[100];
+            int[] score = new int[Math.Max(100, File.ReadAllLines(Path.Combine(Application.StartupPath, "score.txt")).Length)];//前100局之后的分数也参加排名
             StreamReader str = new StreamReader(Path.Combine(Application.StartupPath, "score.txt"), Encoding.Default);
             String line;
             int i = 0;

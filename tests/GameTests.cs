@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -317,13 +318,16 @@ namespace 全民英雄
         [Fact]
         public void GameOverShowsTheTopThreeScoresOfTheFileAndThisGamesScore()
         {
-            File.WriteAllLines(ScoreFile, new[] { "30", "200", "10" });
+            var lines = new List<string>(Enumerable.Repeat("1", 100));//已经玩过100局
+            lines.AddRange(new[] { "30", "200", "10" });
+            File.WriteAllLines(ScoreFile, lines);
             Start();
             pl.Score = 50;
             PlayToTheEnd();
             Assert.True(form.tableLayoutPanel1.Visible);
             Assert.False(form.axWindowsMediaPlayer1.Ctlcontrols.Playing);
-            Assert.Equal(new[] { "30", "200", "10", "50" }, File.ReadAllLines(ScoreFile));
+            lines.Add("50");
+            Assert.Equal(lines, File.ReadAllLines(ScoreFile));
             Assert.Equal(new[] { "200", "50", "30", "50分" }, new[] { form.label2.Text, form.label3.Text, form.label4.Text, form.label11.Text });
         }
 
