@@ -44,7 +44,7 @@ namespace 全民英雄
             pl.Move();
             if (indexindex == 0)
             {
-                if (pl.Isko1 == false)
+                if (pl.Isko == false)
                 {
                     CreateEnemy();
                     CreateGift();
@@ -64,7 +64,7 @@ namespace 全民英雄
         
         public void UpdateInfo2()
         {
-            if (pl.Isko1 == false)
+            if (pl.Isko == false)
             {
                 if (indexindex == 0)
                 {
@@ -77,7 +77,7 @@ namespace 全民英雄
             bg.Draw(g);
             pl.DrawScore(g,le.Levelcount);
             pl.Draw(g);
-            if (pl.Isko1 == false)
+            if (pl.Isko == false)
             {
                 DrawMoreEnmey(g);
                 DrawMoreMyBullet(g);
@@ -244,7 +244,7 @@ namespace 全民英雄
                     pl.Hp = 0;
                     if (pl.Hp == 0 && pl.Lifecount == 0)
                     {
-                        pl.Isko1 = true;
+                        pl.Isko = true;
                         WriteScore(); ;
                     }
                     if (pl.Hp == 0 && pl.Lifecount > 0)
@@ -264,7 +264,7 @@ namespace 全民英雄
         {
             for (int i = 0; i < bulletmylist.Count; i++)
             {
-                if (pl.Isko1==false)
+                if (pl.Isko==false)
                 {
                     bulletmylist[i].Draw(g);
                     if (bulletmylist[i].locatin.Y <= 0)
@@ -282,7 +282,7 @@ namespace 全民英雄
             }
             for (int i = 0; i < bigbomblist.Count; i++)
             {
-                if (pl.Isko1==false)
+                if (pl.Isko==false)
                 {
                     bigbomblist[i].Draw(g);
                     if (bigbomblist[i].Location.Y <= 0)
@@ -305,7 +305,7 @@ namespace 全民英雄
                 for (int j = 0; j < enemylist.Count; j++)
                 {
                     Rectangle emrect = enemylist[j].EnemyRec();
-                    if (bmrect.IntersectsWith(emrect) == true && enemylist[j].Isko == false && pl.Isko1 == false)
+                    if (bmrect.IntersectsWith(emrect) == true && enemylist[j].Isko == false && pl.Isko == false)
                     {                        
                         enemylist[j].Isko = true;                  
                         bulletmylist.RemoveAt(i);
@@ -316,7 +316,7 @@ namespace 全民英雄
                 for (int x= 0; x < bosslist.Count && !hitenemy; x++)
                 {
                     Rectangle larrect = bosslist[x].EnemyRec();
-                    if (bmrect.IntersectsWith(larrect) == true && bosslist[x].Isko == false && pl.Isko1 == false)
+                    if (bmrect.IntersectsWith(larrect) == true && bosslist[x].Isko == false && pl.Isko == false)
                     { 
                         bosslist[x].Hp -= 4;//子弹伤害值
                         bulletmylist.RemoveAt(i);
@@ -338,7 +338,7 @@ namespace 全民英雄
                 for (int j = 0; j < enemylist.Count; j++)
                 {
                     Rectangle emrect = enemylist[j].EnemyRec();
-                    if (bbrect.IntersectsWith(emrect)==true && enemylist[j].Isko ==false&& pl.Isko1 == false)
+                    if (bbrect.IntersectsWith(emrect)==true && enemylist[j].Isko ==false&& pl.Isko == false)
                     {
                         enemylist[j].Isko = true;
                     }
@@ -346,7 +346,7 @@ namespace 全民英雄
                 for (int x = 0; x < bulletlist.Count; x++)
                 {
                     Rectangle blrect = bulletlist[x].BulletRec();
-                    if (bbrect.IntersectsWith(blrect) == true && pl.Isko1 == false)
+                    if (bbrect.IntersectsWith(blrect) == true && pl.Isko == false)
                     {
                         bulletlist.RemoveAt(x);
                     }
@@ -360,7 +360,7 @@ namespace 全民英雄
             for (int i = 0; i < bulletlist.Count; i++)
             {
                 Rectangle blrect = bulletlist[i].BulletRec();
-                if (plrect.IntersectsWith(blrect) == true && pl.Isko1 == false)
+                if (plrect.IntersectsWith(blrect) == true && pl.Isko == false)
                 {
                     bulletlist.RemoveAt(i);
                     if (pl.Isbaohu == false)
@@ -368,7 +368,7 @@ namespace 全民英雄
                         pl.gethit();
                         if (pl.Hp == 0 && pl.Lifecount == 0)
                         {
-                            pl.Isko1 = true;
+                            pl.Isko = true;
                             WriteScore();
                         }
                         if (pl.Hp == 0 && pl.Lifecount > 0)
@@ -382,14 +382,14 @@ namespace 全民英雄
             for (int i = 0; i < enemylist.Count; i++)
             {
                 Rectangle enrect = enemylist[i].EnemyRec();
-                if (plrect.IntersectsWith(enrect) == true && pl.Isko1 == false && enemylist[i].Isko == false)
+                if (plrect.IntersectsWith(enrect) == true && pl.Isko == false && enemylist[i].Isko == false)
                 {
                     if (pl.Isbaohu == false)
                     {
                         pl.Hp = 0;
                         if (pl.Hp == 0 && pl.Lifecount == 0)
                         {
-                            pl.Isko1 = true;
+                            pl.Isko = true;
                             WriteScore();
                         }
                         if (pl.Hp == 0 && pl.Lifecount > 0)
@@ -404,14 +404,14 @@ namespace 全民英雄
             for (int i = 0; i < bosslist.Count; i++)
             {
                 Rectangle larrect = bosslist[i].EnemyRec();
-                if (plrect.IntersectsWith(larrect) == true && pl.Isko1 == false && bosslist[i].Isko == false)
+                if (plrect.IntersectsWith(larrect) == true && pl.Isko == false && bosslist[i].Isko == false)
                 {
                     if (pl.Isbaohu == false)
                     {
                         pl.Hp = 0;
                         if (pl.Hp == 0 && pl.Lifecount == 0)
                         {
-                            pl.Isko1 = true;
+                            pl.Isko = true;
                             WriteScore();
                         }
                         if (pl.Hp == 0 && pl.Lifecount > 0)
@@ -470,7 +470,7 @@ namespace 全民英雄
             {
                 
                     Rectangle ggrect = giftlist[i].GiftRec();
-                    if (garect.IntersectsWith(ggrect) == true && pl.Isko1 == false && giftlist[i].Iseat == false)
+                    if (garect.IntersectsWith(ggrect) == true && pl.Isko == false && giftlist[i].Iseat == false)
                     {
                         giftlist.RemoveAt(i);
                         
@@ -482,7 +482,7 @@ namespace 全民英雄
             for (int i = 0; i < bulletgiftlist.Count; i++)
             {
                 Rectangle bgiftrect = bulletgiftlist[i].GiftRec();
-                if (garect.IntersectsWith(bgiftrect)==true && pl.Isko1==false && bulletgiftlist[i].Iseat==false)
+                if (garect.IntersectsWith(bgiftrect)==true && pl.Isko==false && bulletgiftlist[i].Iseat==false)
                 {
                     bulletgiftlist.RemoveAt(i);
                     pl.UpdateBulletRow();
@@ -577,7 +577,7 @@ namespace 全民英雄
         private int score;   //玩家分数
         private int x =230;   //玩家位置
         private int y =545;
-        private bool Isko;  //玩家是否死亡
+        private bool isko;  //玩家是否死亡
         private int index;   //死亡动画
         private int bulletrow;   //子弹播放第几排
         private int gameoverindex;  //游戏结束等待
@@ -594,7 +594,7 @@ namespace 全民英雄
         private Image imageshead;  //玩家信息中的头像
         public Player()
         {
-            Isko = false;
+            isko = false;
             isbaohu = false;
             baihucount = 1;
             baohutime = 100;
@@ -651,10 +651,10 @@ namespace 全民英雄
             set { index = value; }
         }
 
-        public bool Isko1
+        public bool Isko
         {
-            get { return Isko; }
-            set { Isko = value; }
+            get { return isko; }
+            set { isko = value; }
         }
 
         public int X
@@ -726,7 +726,7 @@ namespace 全民英雄
         public void Draw(Graphics g)
         {
             color = color == 0 ? 1 : 0;
-            if (Isko == false)
+            if (isko == false)
             {
                 g.DrawImage(imagesself, new Point(x, y));
             }
@@ -763,7 +763,7 @@ namespace 全民英雄
                     index = 0;
                 }
             }
-            if(Isko1 == true)
+            if(Isko == true)
             {
                 Bomb chu = new Bomb();
                 chu.Draw(g, locatin, index);
@@ -785,7 +785,7 @@ namespace 全民英雄
 
         public void Move()
         {
-            if (Isko1 == false)
+            if (Isko == false)
             {
                 a = a == 0 ? 1 : 0;
                 imagesself = a == 0 ? Resource1.play_s1 : Resource1.play_s1;
@@ -864,7 +864,7 @@ namespace 全民英雄
         }
         public void ResetPlayer()
         {
-            Isko = false;
+            isko = false;
             isbaohu = false;
             baihucount = 1;
             baohutime = 100;

@@ -312,7 +312,7 @@ namespace 全民英雄
             pl.Lifecount = 0;
             pl.Hp = 10;
             HitByEnemyBullet();
-            Assert.True(pl.Isko1);
+            Assert.True(pl.Isko);
         }
 
         [Fact]
@@ -340,7 +340,7 @@ namespace 全民英雄
             pl.Score = 70;
             Field<List<Boss>>("bosslist").Add(new Boss(0) { locatin = new Point(pl.X - 50, pl.Y - 50) });
             map.UpdateInfo();
-            Assert.True(pl.Isko1);
+            Assert.True(pl.Isko);
             Assert.Equal(new[] { "70" }, File.ReadAllLines(ScoreFile));
         }
 
@@ -354,7 +354,7 @@ namespace 全民英雄
             Click("button2");
             Assert.False(form.tableLayoutPanel1.Visible);
             Assert.True(form.axWindowsMediaPlayer1.Ctlcontrols.Playing);
-            Assert.Equal((0, 3, 100, 1, false), (pl.Score, pl.Lifecount, pl.Hp, pl.Bulletrow, pl.Isko1));
+            Assert.Equal((0, 3, 100, 1, false), (pl.Score, pl.Lifecount, pl.Hp, pl.Bulletrow, pl.Isko));
             map.UpdateInfo2();
             Assert.Single(Field<List<Bulletmyself>>("bulletmylist"));
         }
