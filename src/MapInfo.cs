@@ -11,11 +11,11 @@ namespace 全民英雄
     class MapInfo
     {
         private frmMain form1;
-        private int indexindex;
-        public int Indexindex
+        private int gamestate;
+        public int Gamestate
         {
-            get { return indexindex; }
-            set { indexindex = value; }
+            get { return gamestate; }
+            set { gamestate = value; }
         }
         private BackGround bg = new BackGround();
         private Player pl = new Player();
@@ -32,17 +32,17 @@ namespace 全民英雄
         public MapInfo(frmMain f)
         {
             form1 = f;
-            indexindex = 3;
+            gamestate = 3;
         }
         public void UpdateInfo()
         {
-            if (indexindex ==0)
+            if (gamestate ==0)
             {
                 
                 bg.Move();
             }
             pl.Move();
-            if (indexindex == 0)
+            if (gamestate == 0)
             {
                 if (pl.Isko == false)
                 {
@@ -66,7 +66,7 @@ namespace 全民英雄
         {
             if (pl.Isko == false)
             {
-                if (indexindex == 0)
+                if (gamestate == 0)
                 {
                     CreateBulletMySelf();
                 }
@@ -115,7 +115,7 @@ namespace 全民英雄
             {
                 item.Draw(g);
             }
-            if (indexindex==0)
+            if (gamestate==0)
             {
                 foreach (var item in giftlist)
                 {
@@ -212,7 +212,7 @@ namespace 全民英雄
                     enemylist.RemoveAt(i);
                 }
             }
-            if (indexindex == 0)
+            if (gamestate == 0)
             {
                 for (int i = 0; i < enemylist.Count; i++)
                 {
@@ -220,7 +220,7 @@ namespace 全民英雄
                 }
             }
             
-            if (indexindex == 0)
+            if (gamestate == 0)
             {
                 foreach (var item in bulletlist)
                 {
@@ -273,7 +273,7 @@ namespace 全民英雄
                     }
                 }
             }
-            if (indexindex == 0)
+            if (gamestate == 0)
             {
                 foreach (var item in bulletmylist)
                 {

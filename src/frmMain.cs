@@ -41,7 +41,7 @@ namespace 全民英雄
 
         private void button1_Click(object sender, EventArgs e)//开始游戏
         {
-            mapinfo.Indexindex = 0;
+            mapinfo.Gamestate = 0;
             button1.Visible = false;
             PlayMusic();
         }
