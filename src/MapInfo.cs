@@ -75,7 +75,7 @@ namespace 全民英雄
         public void UpdateDrawInfo(Graphics g)
         {
             bg.Draw(g);
-            pl.DrawScore(g,le.Levelcount);
+            pl.DrawLevel(g,le.Levelcount);
             pl.Draw(g);
             if (pl.Isko == false)
             {
@@ -849,7 +849,7 @@ namespace 全民英雄
         {
             hp -= 10;
         }
-        public void DrawScore(Graphics g,int level)
+        public void DrawLevel(Graphics g,int level)
         {
            
             g.DrawString("当前关  X   " + level, new Font("宋体", 16), Brushes.Tomato, new Point(5,125));
