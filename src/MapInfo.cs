@@ -245,7 +245,7 @@ namespace 全民英雄
                     if (pl.Hp == 0 && pl.Lifecount == 0)
                     {
                         pl.Isko = true;
-                        WriteScore(); ;
+                        WriteScore();
                     }
                     if (pl.Hp == 0 && pl.Lifecount > 0)
                     {
@@ -528,8 +528,6 @@ namespace 全民英雄
         }
         public void WriteScore()
         {
-            //获得字节数组;
-            byte[] data = Encoding.UTF8.GetBytes(pl.Score.ToString());
             //添加文件内容后关闭;
             StreamWriter sw = File.AppendText(Path.Combine(Application.StartupPath, "score.txt"));
             //开始写入;
